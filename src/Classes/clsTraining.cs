@@ -351,7 +351,7 @@ namespace ZenneRa.Classes
                 _inventory.Location = "TRAINING";
                 _inventory.NonStockItem = NonStock;
                 _inventory.Notes = "";
-                _inventory.NotTally = 0;
+                _inventory.NotTally = NotTally ? 1 : 0;
                 _inventory.OnHandQty = 0;
                 _inventory.OnOrderQty = 0;
                 _inventory.PartNumber = Partnumber;
