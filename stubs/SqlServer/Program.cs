@@ -75,6 +75,7 @@ class Session(TcpClient client, SqliteConnection db)
         var r = new BinaryReader(message);
         var reply = new MemoryStream();
         var w = new BinaryWriter(reply);
+        if (type is 0x01 or 0x03 or 0x0E) r.ReadBytes(r.ReadInt32() - 4); // ALL_HEADERS
         switch (type)
         {
             case 0x12: // PRELOGIN: VERSION 10.50.1600, ENCRYPTION not supported
@@ -91,11 +92,9 @@ class Session(TcpClient client, SqliteConnection db)
                 Done(w, 0, 0);
                 break;
             case 0x01: // SQL_BATCH
-                r.ReadBytes(r.ReadInt32() - 4);
                 Execute(w, Encoding.Unicode.GetString(r.ReadBytes((int)(message.Length - message.Position))), []);
                 break;
             case 0x03: // RPC: only sp_executesql (statement, declarations, then the values)
-                r.ReadBytes(r.ReadInt32() - 4);
                 if (r.ReadUInt16() != 0xFFFF || r.ReadUInt16() != 10)
                 {
                     Error(w, "Only sp_executesql is served.");
@@ -112,7 +111,6 @@ class Session(TcpClient client, SqliteConnection db)
                 Execute(w, (string)values[0].Value, values.Skip(2));
                 break;
             case 0x0E: // transaction manager: begin, commit, rollback
-                r.ReadBytes(r.ReadInt32() - 4);
                 switch (r.ReadUInt16())
                 {
                     case 5:
