@@ -16,8 +16,7 @@ namespace ZenneRa.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True;U" +
-            "ser ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=sqlhost.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Integrated Security=True")]
         public string NewDataSQLConnectionString {
             get {
                 return ((string)(this["NewDataSQLConnectionString"]));
