@@ -145,7 +145,7 @@ namespace ZenneRa.Classes
             int _value = 0;
             using (LINQTRDataContext x = new LINQTRDataContext())
             {
-                _value = (x.Training_Types.Where(T => T.TrainingType == TRType).Select(T => T.ID).FirstOrDefault());
+                _value = x.Training_Types.Where(T => T.TrainingType == TRType).Select(T => T.ID).FirstOrDefault();
             }
             return _value;
         }
@@ -157,7 +157,7 @@ namespace ZenneRa.Classes
             int _value = 0;
             using (LINQTRDataContext x = new LINQTRDataContext())
             {
-                _value = (x.Training_Courses.Where(T => T.TrainingCourse == TRCourse).Select(T => T.ID).FirstOrDefault());
+                _value = x.Training_Courses.Where(T => T.TrainingCourse == TRCourse).Select(T => T.ID).FirstOrDefault();
             }
             return _value;
         }
@@ -174,8 +174,8 @@ namespace ZenneRa.Classes
             {
                 // FirstOrDefault yields a null Active when no row matches, so HasValue doubles as
                 // the existence test.
-                _Exist = (dc.Codes.Where(x => x.CodeType == "InventoryGroup" && x.Code1 == "TRAINING")
-                    .Select(x => x.Active).FirstOrDefault().HasValue);
+                _Exist = dc.Codes.Where(x => x.CodeType == "InventoryGroup" && x.Code1 == "TRAINING")
+                    .Select(x => x.Active).FirstOrDefault().HasValue;
             }
             return _Exist;
         }
@@ -188,30 +188,27 @@ namespace ZenneRa.Classes
         /// </summary>
         public static bool CheckifTypeGroupExist()
         {
-            bool _Exist = false;
             using (LINQTRDataContext dc = new LINQTRDataContext())
             {
-                return _Exist = (dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "TRAININGTYPE")
-                    .Select(x => x.Active).FirstOrDefault().HasValue);
+                return dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "TRAININGTYPE")
+                    .Select(x => x.Active).FirstOrDefault().HasValue;
             }
         }
 
         public static bool CheckifCourseGroupExist()
         {
-            bool _Exist = false;
             using (LINQTRDataContext dc = new LINQTRDataContext())
             {
-                return _Exist = (dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "COURSES")
-                    .Select(x => x.Active).FirstOrDefault().HasValue);
+                return dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "COURSES")
+                    .Select(x => x.Active).FirstOrDefault().HasValue;
             }
         }
         public static bool CheckifBOOKSGroupExist()
         {
-            bool _Exist = false;
             using (LINQTRDataContext dc = new LINQTRDataContext())
             {
-                return _Exist = (dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "BOOKS")
-                    .Select(x => x.Active).FirstOrDefault().HasValue);
+                return dc.Codes.Where(x => x.CodeType == "InventoryType" && x.Code1 == "BOOKS")
+                    .Select(x => x.Active).FirstOrDefault().HasValue;
             }
         }
 
