@@ -292,16 +292,16 @@ namespace ZenneRa.Classes
 
         /// <summary>
         /// Stores one group-to-type pair. ID is an identity column filled in by the server and
-        /// copied back to _Code on submit. Duplicate pairs are not checked.
+        /// copied back to _CodeLink on submit. Duplicate pairs are not checked.
         /// </summary>
         public static void InsertGTLinks(string Group, string Type)
         {
-            CodeLinksGT _Code = new CodeLinksGT();
+            CodeLinksGT _CodeLink = new CodeLinksGT();
             using (LINQTRDataContext x = new LINQTRDataContext())
             {
-                _Code.InventoryGroup = Group;
-                _Code.InventoryType = Type;
-                x.CodeLinksGTs.InsertOnSubmit(_Code);
+                _CodeLink.InventoryGroup = Group;
+                _CodeLink.InventoryType = Type;
+                x.CodeLinksGTs.InsertOnSubmit(_CodeLink);
                 x.SubmitChanges();
             }
         }
