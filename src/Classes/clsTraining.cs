@@ -439,7 +439,6 @@ namespace ZenneRa.Classes
                 _invWH.QtyAdjustThis04 = 0;
                 _invWH.QtyAdjustThis05 = 0;
                 _invWH.QtyAdjustThis06 = 0;
-                _invWH.QtyAdjustThis06 = 0;
                 _invWH.QtyAdjustThis07 = 0;
                 _invWH.QtyAdjustThis08 = 0;
                 _invWH.QtyAdjustThis09 = 0;
